@@ -26,4 +26,25 @@ namespace DevExpress.XtraDiagram.Bars {
         public DiagramBarGenerationManager(ControlCommandBarCreator creator, System.ComponentModel.Component container, ControlCommandBarControllerBase<DiagramControl, DiagramCommandId> barController) : base(creator, container, barController) {
         }
     }
+    /// <summary>
+    /// Hands its DiagramControl to the diagram bar items it is given.
+    /// </summary>
+    internal class DiagramBarController : ControlCommandBarControllerBase<DiagramControl, DiagramCommandId> {
+        protected override void AssignControl(BarItem item, DiagramControl control) {
+            DiagramCommandBarButtonItem commandItem = item as DiagramCommandBarButtonItem;
+            if(commandItem != null)
+                commandItem.Diagram = control;
+        }
+    }
+    /// <summary>
+    /// Creates the diagram command bar with its ten items.
+    /// </summary>
+    internal class DiagramDefaultBarCreator : DiagramCommandBarCreator {
+        public override Bar CreateBar() { return new DiagramCommandBar(); }
+        public override BarItem[] CreateBarItems() {
+            return new BarItem[] { new DiagramCommandInsertImageBarButtonItem(), new DiagramCommandInsertContainerBarSplitButtonItem(), new DiagramCommandShapeStylesBarGalleryItem(),
+                new DiagramCommandBackgroundColorBarSplitButtonItem(), new DiagramCommandStrokeColorBarSplitButtonItem(), new DiagramCommandBringToFrontBarSplitButtonItem(),
+                new DiagramCommandSendToBackBarSplitButtonItem(), new DiagramCommandPageSizeBarDropDownItem(), new DiagramCommandPageOrientationBarDropDownItem(), new DiagramCommandAutoSizeBarDropDownItem() };
+        }
+    }
 }
