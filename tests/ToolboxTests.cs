@@ -8,11 +8,11 @@ using Xunit;
 public class ToolboxTests {
     class DockToolbox : DockPanel, IToolboxControl {
         public ToolboxState State { get; set; }
-        public event EventHandler<ToolboxStateChangedEventArgs> StateChanged;
+        public event EventHandler<ToolboxStateChangedEventArgs> StateChanged { add { } remove { } }
     }
     class BareToolbox : IToolboxControl {
         public ToolboxState State { get; set; }
-        public event EventHandler<ToolboxStateChangedEventArgs> StateChanged;
+        public event EventHandler<ToolboxStateChangedEventArgs> StateChanged { add { } remove { } }
     }
 
     [Fact]
