@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Linq;
 using DevExpress.XtraBars;
@@ -51,7 +50,7 @@ namespace DevExpress.XtraDiagram.Bars
 			gallery.Groups.Add(group);
 		}						
 		internal override int DefaultColumnCount => 4;
-		internal override int ItemsCount { get { return (int)Math.Ceiling((double)DiagramContainerGalleryRegistrator.Shapes.Count()); } }
+		internal override int ItemsCount { get { return DiagramContainerGalleryRegistrator.Shapes.Count(); } }
 		protected override int GalleryRowCount { get { return GalleryDropDown.Gallery.RowCount; } }
 		protected override int GalleryColumnCount { get { return GalleryDropDown.Gallery.ColumnCount; } }
 		protected override ShowScrollBar ShowScrollBar { get { return GalleryDropDown.Gallery.ShowScrollBar; } }
@@ -59,7 +58,7 @@ namespace DevExpress.XtraDiagram.Bars
 			base.OnGalleryCustomDrawItemImage(e);
 			DiagramGalleryItem<ContainerShapeDescription> commandGalleryItem = e.Item as DiagramGalleryItem<ContainerShapeDescription>;
 			if (commandGalleryItem == null) return;
-			ContainerShapeDescription shape = (ContainerShapeDescription)commandGalleryItem.Value;
+			ContainerShapeDescription shape = commandGalleryItem.ItemValue;
 			GalleryUtils.DrawGalleryItemGlyph(Diagram, e, new ContainerTool(shape));
 			e.Handled = true;
 		}		

@@ -93,9 +93,9 @@ namespace DevExpress.XtraDiagram.Bars
 			DiagramGalleryItem<DiagramItemStyleId> galleryItem = e.Item as DiagramGalleryItem<DiagramItemStyleId>;
 			if (galleryItem == null)
 				return;
-			if (this.currentItem == null)
+			if (currentItem == null)
 			{
-				currentDiagramItem = currentDiagramItem ?? this.shape;
+				currentDiagramItem = currentDiagramItem ?? shape;
 			}
 			currentDiagramItem.Item.ThemeStyleId = galleryItem.ItemValue;
 			var item = e.ItemInfo as GalleryItemViewInfo;

@@ -86,14 +86,10 @@ namespace DevExpress.XtraDiagram.EnvironmentControls {
             propertyAsDockPanel.VisibilityChanged -= PropertyAsDockPanel_VisibilityChanged;
         }
         void PropertyAsControl_VisibleChanged(object sender, EventArgs e) {
-            UpdateOptions(() =>
-                UpdateOptionsFromControl()
-            );
+            UpdateOptions(UpdateOptionsFromControl);
         }
         void PropertyAsDockPanel_VisibilityChanged(object sender, VisibilityChangedEventArgs e) {
-            UpdateOptions(() =>
-                UpdateOptionsFromDockPanel()
-            );
+            UpdateOptions(UpdateOptionsFromDockPanel);
         }
         public bool IsVisible {
             get {
@@ -172,9 +168,9 @@ namespace DevExpress.XtraDiagram.EnvironmentControls {
             }
         }
         void SetVisibility(bool visible) {
+            // When there is neither a dock panel nor a control, setting visibility changes
+            // nothing.
             if(propertyAsDockPanel != null) {
-                // When there is neither a dock panel nor a control, setting visibility changes
-                // nothing.
                 ChangeDockPanelVisibility(visible);
             } else if(propertyAsControl != null) {
                 ChangeControlVisibility(visible);
